@@ -318,7 +318,7 @@ namespace PrintMgr
                 PageInfo.PageClip.Right = newValue;
             }
 
-            PrintMgr.CropPageView(PageView, PageControlPosition.Left, movePixels);
+            PrintMgr.CropPageView(PageView, PageControlPosition.Right, movePixels);
             PositionCropHandles();
             PageInfo.ResizePageViewByClip();
         }

@@ -15,17 +15,18 @@ namespace PrintMgr
         public OutputQuality OutputQuality;
 
         /// <summary>
-        /// Renders the page at its media size times the screen factor and ScaleX, encoded in
+        /// Renders the page at its media size times the screen factor and its scales, encoded in
         /// OutputFormat, into a new BitmapMemoryStream of the page.
         /// </summary>
         public void GenerateThumbnail(PrintDocumentPage page, double screenScaleFactor)
         {
             DocumentPage documentPage = (DocumentPage)page.Document.documentPages[page.PageNumber];
-            double factor = screenScaleFactor * page.ScaleX;
+            double factorX = screenScaleFactor * page.ScaleX;
+            double factorY = screenScaleFactor * page.ScaleY;
 
-            RenderTargetBitmap bitmap = new RenderTargetBitmap((int)(page.PagePosition.Width * factor),
-                                                               (int)(page.PagePosition.Height * factor),
-                                                               96 * factor, 96 * factor, PixelFormats.Pbgra32);
+            RenderTargetBitmap bitmap = new RenderTargetBitmap((int)(page.PagePosition.Width * factorX),
+                                                               (int)(page.PagePosition.Height * factorY),
+                                                               96 * factorX, 96 * factorY, PixelFormats.Pbgra32);
             bitmap.Render(documentPage.Visual);
 
             BitmapEncoder encoder;

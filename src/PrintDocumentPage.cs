@@ -91,9 +91,7 @@ namespace PrintMgr
 
         public int GetHeightInPixels()
         {
-            // Uses ScaleX for the height as well, so with unequal scales the box height follows
-            // the horizontal scale.
-            return MediaYToScreen((PageClip.Bottom - PageClip.Top) * ScaleX);
+            return MediaYToScreen((PageClip.Bottom - PageClip.Top) * ScaleY);
         }
 
         public void UpdateViewBoxSize()
@@ -110,9 +108,9 @@ namespace PrintMgr
             PictureBox.Left = MediaXToScreen(PagePosition.Left + PageClip.Left * ScaleX); 
             PictureBox.Top = MediaYToScreen(PagePosition.Top + PageClip.Top * ScaleY);
 
-            // The pixel width is multiplied by ScaleY after conversion, so rounding happens before
-            // scaling.
-            PictureBox.Width = (int) (MediaXToScreen(PageClip.Right - PageClip.Left) * ScaleY);
+            // The pixel sizes are multiplied by the scales after conversion, so rounding happens
+            // before scaling.
+            PictureBox.Width = (int) (MediaXToScreen(PageClip.Right - PageClip.Left) * ScaleX);
             PictureBox.Height = (int) (MediaYToScreen(PageClip.Bottom - PageClip.Top) * ScaleY);
         }
 
@@ -164,8 +162,13 @@ namespace PrintMgr
             // Copies only the clipped region to the bitmap origin; areas outside it stay
             // transparent.
             g.DrawImage(srcImage, srcRect, clipRect, GraphicsUnit.Pixel);
+            g.Dispose();
+            srcImage.Dispose();
 
+            System.Drawing.Image oldImage = PictureBox.Image;
             PictureBox.Image = bmp;
+            if (oldImage != null)
+                oldImage.Dispose();
         }
         #endregion
         
@@ -317,9 +320,24 @@ namespace PrintMgr
                         PagePosition.Top = center - (PageClip.Top + PageClip.Bottom) / 2.0 * newScaleY;
                         break;
                     }
+                case PageControlPosition.TopRight:
+                    {
+                        double rightPos = PagePosition.Left + PageClip.Left * ScaleX;
+                        PagePosition.Left = rightPos - PageClip.Left * newScaleX;
 
-                // TopRight and BottomLeft have no case, so for them only the scale changes and the
-                // position stays.
+                        double bottom = PagePosition.Top + PageClip.Bottom * ScaleY;
+                        PagePosition.Top = bottom - PageClip.Bottom * newScaleY;
+                        break;
+                    }
+                case PageControlPosition.BottomLeft:
+                    {
+                        double rightPos = PagePosition.Left + PageClip.Right * ScaleX;
+                        PagePosition.Left = rightPos - PageClip.Right * newScaleX;
+
+                        double bottom = PagePosition.Top + PageClip.Top * ScaleY;
+                        PagePosition.Top = bottom - PageClip.Top * newScaleY;
+                        break;
+                    }
                 case PageControlPosition.BottomRight:
                     {
                         double rightPos = PagePosition.Left + PageClip.Left * ScaleX;

@@ -31,9 +31,9 @@ namespace PrintMgr
             try
             {
                 PrintMgr.SnapToGrid_X = checkBox_horizontalStep.Checked;
-                PrintMgr.xGrid = Convert.ToDouble(textBox_horizontalStep.Text);
+                PrintMgr.xGrid = double.Parse(textBox_horizontalStep.Text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture);
                 PrintMgr.SnapToGrid_Y = checkBox_verticalStep.Checked;
-                PrintMgr.yGrid = Convert.ToDouble(textBox_verticalStep.Text);
+                PrintMgr.yGrid = double.Parse(textBox_verticalStep.Text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture);
             }
             catch (Exception)
             {

@@ -42,7 +42,7 @@ namespace PrintMgr
         {
             try
             {
-                double newScale = Convert.ToDouble(textBox_scale.Text);
+                double newScale = double.Parse(textBox_scale.Text, NumberStyles.Float, CultureInfo.InvariantCulture);
                 // BottomRight is passed as the handle position for the rescale.
                 m_pageInfo.UpdatePageScales(newScale, newScale, PageControlPosition.BottomRight);
                 PrintMgr.PageControl.PositionCropHandles();
@@ -59,7 +59,7 @@ namespace PrintMgr
             try
             {
                 // The value is typed in millimetres and stored in media units.
-                double newX = PrintMgr.MMToMedia(Convert.ToDouble(textBox_leftShift.Text));
+                double newX = PrintMgr.MMToMedia(double.Parse(textBox_leftShift.Text, NumberStyles.Float, CultureInfo.InvariantCulture));
                 m_pageInfo.PagePosition.Left = newX;
                 PrintMgr.PageControl.PositionCropHandles();
                 m_pageInfo.GenerateDocumentPagePreview();
@@ -73,7 +73,7 @@ namespace PrintMgr
             }
             try
             {
-                double newY = PrintMgr.MMToMedia(Convert.ToDouble(textBox_topShift.Text));
+                double newY = PrintMgr.MMToMedia(double.Parse(textBox_topShift.Text, NumberStyles.Float, CultureInfo.InvariantCulture));
                 m_pageInfo.PagePosition.Top = newY;
                 PrintMgr.PageControl.PositionCropHandles();
                 m_pageInfo.GenerateDocumentPagePreview();

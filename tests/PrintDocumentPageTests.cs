@@ -45,6 +45,8 @@ namespace PrintMgr
         [InlineData(PageControlPosition.Left, 1, 0.5)]
         [InlineData(PageControlPosition.Right, 0, 0.5)]
         [InlineData(PageControlPosition.BottomRight, 0, 0)]
+        [InlineData(PageControlPosition.TopRight, 0, 1)]
+        [InlineData(PageControlPosition.BottomLeft, 1, 0)]
         public void UpdatePageScalesKeepsTheEdgeOppositeTheDraggedBorder(PageControlPosition border, double fixedX, double fixedY)
         {
             PrintDocumentPage page = NewPage();
@@ -59,6 +61,19 @@ namespace PrintMgr
             Assert.Equal(0.5, page.ScaleY);
             Assert.Equal(mediaX, page.PagePosition.Left + x * page.ScaleX, 9);
             Assert.Equal(mediaY, page.PagePosition.Top + y * page.ScaleY, 9);
+        }
+
+        [Fact]
+        public void BoxSizeFollowsTheScaleOfEachAxis()
+        {
+            PrintDocumentPage page = NewPage();
+            page.ScaleY = 1;
+
+            page.ResizePageViewByClip();
+
+            Assert.Equal(360, page.PictureBox.Width);
+            Assert.Equal(140, page.PictureBox.Height);
+            Assert.Equal(140, page.GetHeightInPixels());
         }
 
         [Fact]

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Windows.Forms;
 using Xunit;
 
@@ -44,15 +45,27 @@ namespace PrintMgr
             dialog.BeginInvoke(new MethodInvoker(((Button)dialog.Controls["button_OK"]).PerformClick));
         }
 
+        /// <summary>
+        /// The steps are shown and read with a dot whatever the user's culture.
+        /// </summary>
         [Theory]
-        [InlineData("5", true)]
-        [InlineData("0", false)]
-        public void OkStoresTheGridAndItComesBackAtTheNextStart(string horizontalStep, bool snapX)
+        [InlineData("5", true, "en-US")]
+        [InlineData("0", false, "cs-CZ")]
+        public void OkStoresTheGridAndItComesBackAtTheNextStart(string horizontalStep, bool snapX, string culture)
         {
             Settings saved = new Settings();
             saved.yGrid = -1;
             saved.Save();
-            RunGridDialog(delegate { EnterGrid(horizontalStep, "7.5"); });
+            CultureInfo userCulture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo(culture);
+            try
+            {
+                RunGridDialog(delegate { EnterGrid(horizontalStep, "7.5"); });
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = userCulture;
+            }
 
             PrintMgr.SnapToGrid_X = PrintMgr.SnapToGrid_Y = false;
             PrintMgr.xGrid = PrintMgr.yGrid = -1;
