@@ -1,7 +1,7 @@
 namespace PrintMgr
 {
     /// <summary>
-    /// Handle the user drags to resize a page; UpdatePageScales handles only some of these.
+    /// Handle the user drags to resize a page.
     /// </summary>
     public enum PageControlPosition
     {

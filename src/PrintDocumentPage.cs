@@ -288,9 +288,9 @@ namespace PrintMgr
                         // scale 1 to 2 moves Left by -50.
                         PagePosition.Left = center - (PageClip.Left + PageClip.Right) / 2.0 * newScaleX;
 
-                        double bottom = PagePosition.Top + PageClip.Top * ScaleY;
+                        double top = PagePosition.Top + PageClip.Top * ScaleY;
                         // Keeps the clip's top edge fixed while the bottom moves.
-                        PagePosition.Top = bottom - PageClip.Top * newScaleY;
+                        PagePosition.Top = top - PageClip.Top * newScaleY;
                         break;
                     }
                 case PageControlPosition.Top:
@@ -304,8 +304,8 @@ namespace PrintMgr
                     }
                 case PageControlPosition.Right:
                     {
-                        double rightPos = PagePosition.Left + PageClip.Left * ScaleX;
-                        PagePosition.Left = rightPos - PageClip.Left * newScaleX;
+                        double left = PagePosition.Left + PageClip.Left * ScaleX;
+                        PagePosition.Left = left - PageClip.Left * newScaleX;
 
                         double center = PagePosition.Top + (PageClip.Top + PageClip.Bottom) / 2.0 * ScaleY;
                         PagePosition.Top = center - (PageClip.Top + PageClip.Bottom) / 2.0 * newScaleY;
@@ -313,8 +313,8 @@ namespace PrintMgr
                     }
                 case PageControlPosition.Left:
                     {
-                        double rightPos = PagePosition.Left + PageClip.Right * ScaleX;
-                        PagePosition.Left = rightPos - PageClip.Right * newScaleX;
+                        double right = PagePosition.Left + PageClip.Right * ScaleX;
+                        PagePosition.Left = right - PageClip.Right * newScaleX;
 
                         double center = PagePosition.Top + (PageClip.Top + PageClip.Bottom) / 2.0 * ScaleY;
                         PagePosition.Top = center - (PageClip.Top + PageClip.Bottom) / 2.0 * newScaleY;
@@ -322,8 +322,8 @@ namespace PrintMgr
                     }
                 case PageControlPosition.TopRight:
                     {
-                        double rightPos = PagePosition.Left + PageClip.Left * ScaleX;
-                        PagePosition.Left = rightPos - PageClip.Left * newScaleX;
+                        double left = PagePosition.Left + PageClip.Left * ScaleX;
+                        PagePosition.Left = left - PageClip.Left * newScaleX;
 
                         double bottom = PagePosition.Top + PageClip.Bottom * ScaleY;
                         PagePosition.Top = bottom - PageClip.Bottom * newScaleY;
@@ -331,26 +331,26 @@ namespace PrintMgr
                     }
                 case PageControlPosition.BottomLeft:
                     {
-                        double rightPos = PagePosition.Left + PageClip.Right * ScaleX;
-                        PagePosition.Left = rightPos - PageClip.Right * newScaleX;
+                        double right = PagePosition.Left + PageClip.Right * ScaleX;
+                        PagePosition.Left = right - PageClip.Right * newScaleX;
 
-                        double bottom = PagePosition.Top + PageClip.Top * ScaleY;
-                        PagePosition.Top = bottom - PageClip.Top * newScaleY;
+                        double top = PagePosition.Top + PageClip.Top * ScaleY;
+                        PagePosition.Top = top - PageClip.Top * newScaleY;
                         break;
                     }
                 case PageControlPosition.BottomRight:
                     {
-                        double rightPos = PagePosition.Left + PageClip.Left * ScaleX;
-                        PagePosition.Left = rightPos - PageClip.Left * newScaleX;
+                        double left = PagePosition.Left + PageClip.Left * ScaleX;
+                        PagePosition.Left = left - PageClip.Left * newScaleX;
 
-                        double bottom = PagePosition.Top + PageClip.Top * ScaleY;
-                        PagePosition.Top = bottom - PageClip.Top * newScaleY;
+                        double top = PagePosition.Top + PageClip.Top * ScaleY;
+                        PagePosition.Top = top - PageClip.Top * newScaleY;
                         break;
                     }
                 case PageControlPosition.TopLeft:
                     {
-                        double rightPos = PagePosition.Left + PageClip.Right * ScaleX;
-                        PagePosition.Left = rightPos - PageClip.Right * newScaleX;
+                        double right = PagePosition.Left + PageClip.Right * ScaleX;
+                        PagePosition.Left = right - PageClip.Right * newScaleX;
 
                         double bottom = PagePosition.Top + PageClip.Bottom * ScaleY;
                         PagePosition.Top = bottom - PageClip.Bottom * newScaleY;
