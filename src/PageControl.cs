@@ -88,7 +88,7 @@ namespace PrintMgr
             }
             cropControl = new Button();
             PositionCropHandle(cropControl, position);
-            cropControl.Text = ""; ;
+            cropControl.Text = "";
             cropControl.BackColor = SystemColors.ControlDarkDark;
             cropControl.Visible = true;
             cropControl.MouseMove += new MouseEventHandler(cropControl_MouseMove);
@@ -175,8 +175,8 @@ namespace PrintMgr
             }
 
             // Offsetting by 6 of the 12 pixels centres the handle on the computed point.
-            cropControl.Left = (int)(PageInfo.MediaXToScreen(pageLeft)) - 6;
-            cropControl.Top = (int)(PageInfo.MediaYToScreen(pageTop)) - 6;
+            cropControl.Left = PageInfo.MediaXToScreen(pageLeft) - 6;
+            cropControl.Top = PageInfo.MediaYToScreen(pageTop) - 6;
             cropControl.ClientSize = new Size(12, 12);
         }
 

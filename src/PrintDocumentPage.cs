@@ -71,12 +71,12 @@ namespace PrintMgr
 
         public double ScreenXToMedia(int screenX)
         {
-            return (double)screenX / PrintMgr.ScreenScaleFactor;
+            return screenX / PrintMgr.ScreenScaleFactor;
         }
 
         public double ScreenYToMedia(int screenY)
         {
-            return (double)screenY / PrintMgr.ScreenScaleFactor;
+            return screenY / PrintMgr.ScreenScaleFactor;
         }
         #endregion
 
@@ -131,9 +131,7 @@ namespace PrintMgr
             // Source offset of the clip within the preview image, in screen pixels at the current
             // scale.
             clipRect.X = MediaXToScreen(PageClip.Left * ScaleX);
-            // Converts the vertical offset with the X converter; both use the same factor, so the
-            // result is equal.
-            clipRect.Y = MediaXToScreen(PageClip.Top * ScaleY);
+            clipRect.Y = MediaYToScreen(PageClip.Top * ScaleY);
             clipRect.Width = GetWidthInPixels();
             clipRect.Height = GetHeightInPixels();
             
@@ -187,15 +185,6 @@ namespace PrintMgr
 
             double screenScaleFactor = Program.m_printMgr.GetScreenScaleFactor();
 
-            DocumentPage page = (DocumentPage)Document.documentPages[PageNumber];
-            FixedPage fixedPage = (FixedPage)page.Visual;
-
-            double fPageWidth = fixedPage.ActualWidth;
-            System.Windows.Size size = page.Size;
-
-            double aspectRatio = size.Height / page.Size.Width;
-            int scaledPageWidth = (int)(fPageWidth * screenScaleFactor);
-
             // First call for this page: the clip starts as the whole page and the box is placed in
             // a cascade.
             if (PictureBox == null)  // The Thumbnail Initialization
@@ -227,7 +216,7 @@ namespace PrintMgr
 
                 // Increments the shared counter and gives this page the new value, so the latest
                 // page is on top.
-                ZIndex = PrintMgr.LastZIndex = ++PrintMgr.LastZIndex;
+                ZIndex = ++PrintMgr.LastZIndex;
                 PrintMgr.GetPagePosition(this);
             }
             else
