@@ -511,11 +511,12 @@ namespace PrintMgr
         }
 
         /// <summary>
-        /// Only slot 0 is checked. HideCropHandles nulls every slot, while Destroy nulls none.
+        /// Only the TopLeft slot is checked. HideCropHandles nulls every slot, while Destroy nulls
+        /// none.
         /// </summary>
         public bool CropHandlesVisible()
         {
-            return PageControlView[0] != null;
+            return PageControlView[(int)PageControlPosition.TopLeft] != null;
         }
 
         private PageControlPosition GetCropType(Control pageControl)
