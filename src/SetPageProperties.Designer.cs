@@ -37,7 +37,7 @@ namespace PrintMgr
             this.label_yShift = new System.Windows.Forms.Label();
             this.textBox_topShift = new System.Windows.Forms.TextBox();
             this.label_LeftMM = new System.Windows.Forms.Label();
-            this.label_rightMM = new System.Windows.Forms.Label();
+            this.label_topMM = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
             // label_scaleFactor
@@ -117,14 +117,14 @@ namespace PrintMgr
             this.label_LeftMM.TabIndex = 8;
             this.label_LeftMM.Text = "mm";
             // 
-            // label_rightMM
+            // label_topMM
             // 
-            this.label_rightMM.AutoSize = true;
-            this.label_rightMM.Location = new System.Drawing.Point(195, 46);
-            this.label_rightMM.Name = "label_rightMM";
-            this.label_rightMM.Size = new System.Drawing.Size(23, 13);
-            this.label_rightMM.TabIndex = 9;
-            this.label_rightMM.Text = "mm";
+            this.label_topMM.AutoSize = true;
+            this.label_topMM.Location = new System.Drawing.Point(195, 46);
+            this.label_topMM.Name = "label_topMM";
+            this.label_topMM.Size = new System.Drawing.Size(23, 13);
+            this.label_topMM.TabIndex = 9;
+            this.label_topMM.Text = "mm";
             // 
             // SetPageProperties
             // 
@@ -133,7 +133,7 @@ namespace PrintMgr
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btnCancel;
             this.ClientSize = new System.Drawing.Size(247, 151);
-            this.Controls.Add(this.label_rightMM);
+            this.Controls.Add(this.label_topMM);
             this.Controls.Add(this.label_LeftMM);
             this.Controls.Add(this.textBox_topShift);
             this.Controls.Add(this.label_yShift);
@@ -167,6 +167,6 @@ namespace PrintMgr
         private System.Windows.Forms.Label label_yShift;
         private System.Windows.Forms.TextBox textBox_topShift;
         private System.Windows.Forms.Label label_LeftMM;
-        private System.Windows.Forms.Label label_rightMM;
+        private System.Windows.Forms.Label label_topMM;
     }
 }
