@@ -352,7 +352,7 @@ namespace PrintMgr
         private void ChangeScaleByBottomControl(Control cropControl, int movePixels)
         {
             // new height in pixels
-            double newHeight = PageInfo.GetHeightInPixels() + movePixels;   // add because top dragged up => movePixels is negative
+            double newHeight = PageInfo.GetHeightInPixels() + movePixels;   // add because bottom dragged up => movePixels is negative
                                                                             // dragged down => movePixels is positive
 
             if (newHeight < m_minimumPageSize) // is the page already too small
@@ -391,7 +391,7 @@ namespace PrintMgr
         private void ChangeScaleByRightControl(Control cropControl, int movePixels)
         {
             // new width in pixels
-            double newWidth = PageInfo.GetWidthInPixels() + movePixels;     // add because left edge dragged left => movePixels is negative
+            double newWidth = PageInfo.GetWidthInPixels() + movePixels;     // add because right edge dragged left => movePixels is negative
                                                                             // dragged right => movePixels is positive
             if (newWidth < m_minimumPageSize) // is the page already too small
             {
